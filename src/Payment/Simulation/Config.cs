@@ -1,0 +1,20 @@
+namespace Payment.Simulation
+{
+    using ACL.Sys;
+
+    /// <summary>
+    /// Holds the simulation settings, loaded lazily from the etc path on first read unless a value
+    /// was already assigned.
+    /// </summary>
+    internal class Config 
+    {
+        private static Simulation.Config _Default;
+
+        internal static Simulation.Config Default
+        {
+            get => _Default ?? (_Default = EtcHandler<Config>.LoadOrCreate("PAYMENT_SIMULATION_CONFIG",
+                    Tools.GetFullEtcPath("Simulation"), (Config) null));
+            set => _Default = value;
+        }
+    }
+}
