@@ -1,6 +1,6 @@
 namespace Payment.Simulation
 {
-    using ACL.Sys;
+    using ALBELOR.Sys;
 
     /// <summary>
     /// Holds the simulation settings, loaded lazily from the etc path on first read unless a value

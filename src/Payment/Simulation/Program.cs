@@ -1,7 +1,9 @@
 namespace Payment.Simulation
 {
-    using ACL.Sys;
+    using ALBELOR.Sys;
     using System.Diagnostics;
+    using GarreMex.Payment;
+    using GarreMex.Payment.Simulation;
 
     internal class Program
     {
@@ -13,7 +15,7 @@ namespace Payment.Simulation
             // Assigning defaults here means the stored configuration is never loaded during this
             // run.
             Config.Default = new Config();
-            Engine.TestListen(Args["listen"], new SimulatedGateway());
+            PaymentEngine.TestListen(Args["listen"], new SimulatedGateway());
         }
     }   
 }
