@@ -8,12 +8,12 @@ namespace Payment.Simulation
     /// </summary>
     internal class Config 
     {
-        private static Simulation.Config _Default;
+        private static Config _Default;
 
-        internal static Simulation.Config Default
+        internal static Config Default
         {
             get => _Default ?? (_Default = EtcHandler<Config>.LoadOrCreate("PAYMENT_SIMULATION_CONFIG",
-                    Tools.GetFullEtcPath("Simulation"), (Config) null));
+                    Tools.GetFullEtcPath("Simulation"), null));
             set => _Default = value;
         }
     }
